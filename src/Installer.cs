@@ -84,8 +84,8 @@ namespace RaldeMex
         static string s_SupporterEmail = "";
         static string s_SupporterHash = "";
 
-        static Thread s_Command;
         static Action<InstallerResult, string> s_CommandComplete;
+        static volatile bool s_CommandInProgress;
         static volatile bool s_CancelRequested;
 
         public static string SetupFileExeName
@@ -178,13 +178,12 @@ namespace RaldeMex
             public string Hash { get; set; }
         }
 
+        /// <summary>
+        /// True from a Begin call until its command ends, just before its completion is raised.
+        /// </summary>
         public static bool IsCommandInProgress
         {
-            get
-            {
-                var command = s_Command;
-                return command != null && command.IsAlive;
-            }
+            get { return s_CommandInProgress; }
         }
 
         /// <summary>
@@ -231,8 +230,9 @@ namespace RaldeMex
         static void RunCommand(Action<InstallerResult, string> complete, Action steps)
         {
             s_CancelRequested = false;
+            s_CommandInProgress = true;
             s_CommandComplete = complete;
-            s_Command = new Thread(() =>
+            var command = new Thread(() =>
             {
                 InstallerResult res = InstallerResult.Success;
                 string error = null;
@@ -254,13 +254,14 @@ namespace RaldeMex
                     res = InstallerResult.Error;
                     error = string.Format(Text.Get(RS.INSTALLER_SomethingUnexpectedlyFailedEmailBLANKProblemWasBLANK), SupportEmail, ex.Message);
                 }
+                s_CommandInProgress = false;
                 if (s_CommandComplete != null)
                 {
                     s_CommandComplete(res, error);
                 }
             });
-            s_Command.IsBackground = true;
-            s_Command.Start();
+            command.IsBackground = true;
+            command.Start();
         }
 
         /// <summary>

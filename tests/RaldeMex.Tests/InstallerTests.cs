@@ -71,7 +71,7 @@ namespace RaldeMex.Tests
             Assert.Equal(Installer.InstalledStatus.Installed, Installer.GetInstalledStatus(out installed));
             Assert.Equal(SetupVersion, installed);
             Assert.True(Installer.IsDesktopIconPresent);
-            Assert.Equal(new[] { "Waiting for the app to exit", "Copying application files" }, ProgressDetails);
+            Assert.Equal(new[] { Text.Get(RS.INSTALLER_WaitingForAppToExit), Text.Get(RS.INSTALLER_CopyingApplicationFiles) }, ProgressDetails);
         }
 
         [Fact]
@@ -99,6 +99,16 @@ namespace RaldeMex.Tests
             Assert.Contains("RUNNING", ServiceControl("query sichbopvr4-service"));
         }
 
+        static Process StartProcess(string path)
+        {
+            var process = Process.Start(path, "60");
+            for (int tries = 0; tries < 100 && Process.GetProcessesByName(Path.GetFileName(path)).Length == 0; tries++)
+            {
+                Thread.Sleep(50);
+            }
+            return process;
+        }
+
         [Fact]
         public void TheInstallWaitsForTheRunningAppAndCanBeCancelled()
         {
@@ -107,7 +117,7 @@ namespace RaldeMex.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(client));
             File.Copy("/bin/sleep", client);
 
-            using (var app = Process.Start(client, "60"))
+            using (var app = StartProcess(client))
             {
                 Run(Installer.BeginInstall, wait: false);
                 Thread.Sleep(1500);
@@ -120,7 +130,7 @@ namespace RaldeMex.Tests
                 app.Kill();
             }
 
-            using (var app = Process.Start(client, "60"))
+            using (var app = StartProcess(client))
             {
                 Run(Installer.BeginInstall, wait: false);
                 Thread.Sleep(1500);
@@ -140,7 +150,7 @@ namespace RaldeMex.Tests
             Run(Installer.BeginInstall);
 
             AssertCompleted("Install", InstallerResult.Error);
-            Assert.StartsWith("Something unexpectedly failed. Please email support@pvr-vendor.example about it. The problem was: ", Error);
+            Assert.StartsWith(string.Format(Text.Get(RS.INSTALLER_SomethingUnexpectedlyFailedEmailBLANKProblemWasBLANK), "support@pvr-vendor.example", ""), Error);
         }
 
         [Fact]
@@ -189,7 +199,7 @@ namespace RaldeMex.Tests
 
             AssertCompleted("Uninstall", InstallerResult.Success);
             Assert.False(Directory.Exists(Installer.ProgramDataPath));
-            Assert.Contains("Removing settings", ProgressDetails);
+            Assert.Contains(Text.Get(RS.INSTALLER_RemovingSettings), ProgressDetails);
         }
     }
 }
