@@ -138,7 +138,7 @@ namespace RaldeMex
             }
             if (present)
             {
-                Shortcut.Create(DesktopIconPath, Path.Combine(InstallPath, ClientExe + ".exe"));
+                Shortcut.Create(DesktopIconPath, ProgramPaths[0]);
             }
             else
             {
@@ -465,10 +465,10 @@ namespace RaldeMex
                         ThrowIfCancelled();
                         file.Write(buffer, 0, read);
                         done += read;
-                        if (total > 0 && done * 100 / total != percent && Progress != null)
+                        if (total > 0 && done * 100 / total != percent)
                         {
                             percent = (int)(done * 100 / total);
-                            Progress(percent, Text.Get(RS.INSTALLER_Updating));
+                            Step(percent, RS.INSTALLER_Updating);
                         }
                     }
                 }
