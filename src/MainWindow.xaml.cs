@@ -407,6 +407,7 @@ namespace RaldeMex
                     }
                     else
                     {
+                        Progress.IsIndeterminate = false;
                         Progress.Minimum = 0;
                         Progress.Maximum = 100;
                         Progress.Value = percent;
