@@ -97,6 +97,13 @@ namespace RaldeMex
 		NET_FW_SCOPE_MAX = 3
 	}
 
+	public enum NET_FW_RULE_DIRECTION_
+	{
+		NET_FW_RULE_DIR_IN = 1,
+		NET_FW_RULE_DIR_OUT = 2,
+		NET_FW_RULE_DIR_MAX = 3
+	}
+
 	/// <summary>
 	/// Members up to Rules, the last one used. Properties that take a profile type are declared as
 	/// their get_/put_ methods, each taking one vtable slot.
@@ -165,7 +172,7 @@ namespace RaldeMex
 		[DispId(10)]
 		string IcmpTypesAndCodes { [DispId(10)] get; [DispId(10)] set; }
 		[DispId(11)]
-		int Direction { [DispId(11)] get; [DispId(11)] set; }
+		NET_FW_RULE_DIRECTION_ Direction { [DispId(11)] get; [DispId(11)] set; }
 		[DispId(12)]
 		object Interfaces { [DispId(12)] get; [DispId(12)] set; }
 		[DispId(13)]

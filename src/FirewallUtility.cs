@@ -70,8 +70,8 @@ namespace RaldeMex
                 // When the newer API is present, the older list is never consulted.
                 if (firewallPolicy != null)
                 {
-                    // Defaults to not allowed; only an enabled rule for this path whose action is
-                    // not block makes it true.
+                    // Defaults to not allowed; an enabled inbound rule for this path makes it true,
+                    // unless another such rule blocks it, as a block wins.
                     isAllowed = false;
 
                     INetFwRules rules = firewallPolicy.Rules;
@@ -79,10 +79,14 @@ namespace RaldeMex
                     {
                         // Paths match case-insensitively, and a rule with no application name
                         // never matches.
-                        if (String.Compare(rule.ApplicationName, path, true) == 0 && rule.Enabled && rule.Action != NET_FW_ACTION_.NET_FW_ACTION_BLOCK)
+                        if (String.Compare(rule.ApplicationName, path, true) == 0 && rule.Enabled && rule.Direction == NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN)
                         {
+                            if (rule.Action == NET_FW_ACTION_.NET_FW_ACTION_BLOCK)
+                            {
+                                isAllowed = false;
+                                break;
+                            }
                             isAllowed = true;
-                            break;
                         }
                     }
 
@@ -207,8 +211,12 @@ namespace RaldeMex
                     try
                     {
                         // A failed Remove, such as for a path not in the list, is ignored and the
-                        // call still reports success.
+                        // call still reports success, unless access was denied.
                         firewallMgr.LocalPolicy.CurrentProfile.AuthorizedApplications.Remove(path);
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        return HRESULT.E_ACCESSDENIED;
                     }
                     catch
                     {
@@ -286,21 +294,26 @@ namespace RaldeMex
 
                 if (firewallPolicy != null)
                 {
+                    bool ruleFound = false;
                     INetFwRules rules = firewallPolicy.Rules;
                     foreach (INetFwRule rule in rules)
                     {
-                        // Only the first rule matching the path is changed. Its name is kept, and
-                        // any further matching rules stay as they are.
-                        if (String.Compare(rule.ApplicationName, path, true) == 0)
+                        // Every inbound rule matching the path is changed, as one block left would
+                        // win. Their names are kept, and outbound rules stay as they are.
+                        if (String.Compare(rule.ApplicationName, path, true) == 0 && rule.Direction == NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN)
                         {
-                            // Rule existing, mark it as allowed and return
+                            // Rule existing, mark it as allowed
                             rule.Enabled = true;
                             rule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
-                            return HRESULT.S_OK;
+                            ruleFound = true;
                         }
                     }
+                    if (ruleFound)
+                    {
+                        return HRESULT.S_OK;
+                    }
 
-                    // Rule missing, create new one
+                    // No inbound rule, create new one (a new rule is inbound)
                     INetFwRule firewallRule = (INetFwRule)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FWRule"));
                     firewallRule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
                     firewallRule.Enabled = true;
