@@ -182,7 +182,7 @@ namespace RaldeMex
             {
                 case "test":
                     BuildName.Text = Text.Get(RS.INSTALLER_TestingBranch);
-                    BuildBanner.Background = new SolidColorBrush(Color.FromArgb(0xFF, 0x00, 0x00, 0x00));
+                    BuildBanner.Background = new SolidColorBrush(Colors.Black);
                     break;
 
                 case "":
@@ -193,7 +193,7 @@ namespace RaldeMex
 
                 default:
                     BuildName.Text = Installer.ReleaseBranch + " branch";
-                    BuildBanner.Background = new SolidColorBrush(Color.FromArgb(0xFF, 0x00, 0x00, 0x00));
+                    BuildBanner.Background = new SolidColorBrush(Colors.Black);
                     break;
             }
         }
@@ -206,7 +206,7 @@ namespace RaldeMex
         /// </summary>
         void ApplyForceX86()
         {
-            string infoTxt = System.IO.Path.Combine(Installer.InstallPath, "Force86.txt");
+            string markerPath = System.IO.Path.Combine(Installer.InstallPath, "Force86.txt");
             if (Forcex86.IsChecked == true)
             {
                 // Create the file as marker
@@ -214,16 +214,16 @@ namespace RaldeMex
                 {
                     Directory.CreateDirectory(Installer.InstallPath);
                 }
-                if (!File.Exists(infoTxt))
+                if (!File.Exists(markerPath))
                 {
-                    File.WriteAllText(infoTxt, "");
+                    File.WriteAllText(markerPath, "");
                 }
             }
             else
             {
-                if (File.Exists(infoTxt))
+                if (File.Exists(markerPath))
                 {
-                    File.Delete(infoTxt);
+                    File.Delete(markerPath);
                 }
             }
 
@@ -248,7 +248,7 @@ namespace RaldeMex
                             // goes to BeginUpgrade.
                             if (Installer.NewVersion == null)
                             {
-                                LabelTitle.Text = ""; ;
+                                LabelTitle.Text = "";
                                 LabelFeedback.Text = string.Format(Text.Get(RS.PHRASE_YoureOnTheLatestBuildBLANKAlready), this.m_SetupVersion);
                             }
                             else
