@@ -35,10 +35,10 @@ namespace RaldeMex
                 // leaves it null so the older API can still be tried.
                 try
                 {
-                    Type policyType1 = Type.GetTypeFromProgID("HNetCfg.FwPolicy2", false);
-                    if (policyType1 != null)
+                    Type policy2Type = Type.GetTypeFromProgID("HNetCfg.FwPolicy2", false);
+                    if (policy2Type != null)
                     {
-                        firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(policyType1);
+                        firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(policy2Type);
                     }
                 }
                 catch (UnauthorizedAccessException)
@@ -53,10 +53,10 @@ namespace RaldeMex
                 // the call with E_ACCESSDENIED.
                 try
                 {
-                    Type policyType = Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
-                    if (policyType != null)
+                    Type managerType = Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
+                    if (managerType != null)
                     {
-                        firewallMgr = (INetFwMgr)Activator.CreateInstance(policyType);
+                        firewallMgr = (INetFwMgr)Activator.CreateInstance(managerType);
                     }
                 }
                 catch (UnauthorizedAccessException)
@@ -150,10 +150,10 @@ namespace RaldeMex
             {
                 try
                 {
-                    Type policyType1 = Type.GetTypeFromProgID("HNetCfg.FwPolicy2", false);
-                    if (policyType1 != null)
+                    Type policy2Type = Type.GetTypeFromProgID("HNetCfg.FwPolicy2", false);
+                    if (policy2Type != null)
                     {
-                        firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(policyType1);
+                        firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(policy2Type);
                     }
                 }
                 catch (UnauthorizedAccessException)
@@ -166,10 +166,10 @@ namespace RaldeMex
 
                 try
                 {
-                    Type policyType = Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
-                    if (policyType != null)
+                    Type managerType = Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
+                    if (managerType != null)
                     {
-                        firewallMgr = (INetFwMgr)Activator.CreateInstance(policyType);
+                        firewallMgr = (INetFwMgr)Activator.CreateInstance(managerType);
                     }
                 }
                 catch (UnauthorizedAccessException)
@@ -262,10 +262,10 @@ namespace RaldeMex
             {
                 try
                 {
-                    Type policyType1 = Type.GetTypeFromProgID("HNetCfg.FwPolicy2", false);
-                    if (policyType1 != null)
+                    Type policy2Type = Type.GetTypeFromProgID("HNetCfg.FwPolicy2", false);
+                    if (policy2Type != null)
                     {
-                        firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(policyType1);
+                        firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(policy2Type);
                     }
                 }
                 catch (UnauthorizedAccessException)
@@ -278,10 +278,10 @@ namespace RaldeMex
 
                 try
                 {
-                    Type policyType = Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
-                    if (policyType != null)
+                    Type managerType = Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
+                    if (managerType != null)
                     {
-                        firewallMgr = (INetFwMgr)Activator.CreateInstance(policyType);
+                        firewallMgr = (INetFwMgr)Activator.CreateInstance(managerType);
                     }
                 }
                 catch (UnauthorizedAccessException)
