@@ -5,12 +5,12 @@ namespace RaldeMex
 {
 	/// <summary>
 	/// Backed by uint so failure codes with the high bit set, such as 0x80070005, fit without
-	/// casts. FALSE is the success code S_FALSE, not a failure.
+	/// casts. S_FALSE is a success code, not a failure.
 	/// </summary>
 	public enum HRESULT : uint
 	{
 		S_OK = 0,
-		FALSE = 1,
+		S_FALSE = 1,
 		E_NOINTERFACE = 0x80004002,
 		E_ACCESSDENIED = 0x80070005
 	}
