@@ -72,13 +72,8 @@ namespace RaldeMex
                         using (GZipStream decompress = new GZipStream(zip, CompressionMode.Decompress))
                         using (StreamReader reader = new StreamReader(decompress))
                         {
-                            string data = reader.ReadToEnd();
                             // read as JSON
-
-                            var ms = new MemoryStream();
-                            var bytes = Encoding.UTF8.GetBytes(data);
-                            ms.Write(bytes, 0, bytes.Length);
-                            ms.Position = 0;
+                            var ms = new MemoryStream(Encoding.UTF8.GetBytes(reader.ReadToEnd()));
 
                             Language lang = (Language)(new DataContractJsonSerializer(typeof(Language)).ReadObject(ms));
 
